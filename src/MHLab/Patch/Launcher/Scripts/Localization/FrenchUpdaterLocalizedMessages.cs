@@ -14,7 +14,7 @@ namespace MHLab.Patch.Launcher.Scripts.Localization
         /// </summary>
         public string UpdateDownloadingArchive => "Téléchargement du patch {0} à {1}...";
         public string UpdateDownloadedArchive => "Archive téléchargée du patch {0}_{1}.";
-        public string UpdateDecompressingArchive => "Décompression du patch {0} to {1}...";
+        public string UpdateDecompressingArchive => "Décompression du patch {0} à {1}...";
         public string UpdateDecompressedArchive => "Patch {0} à {1} décompressé.";
         public string UpdateUnchangedFile => "Fichier non modifié : {0}";
         public string UpdateProcessingNewFile => "Ajout d'un nouveau fichier en cours: {0}";
