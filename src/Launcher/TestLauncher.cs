@@ -28,7 +28,7 @@ namespace Launcher
                 "..",
                 "..",
                 "Program",
-                Path.GetFileName("PlaceholderApp.exe")
+                "PlaceholderApp.exe"
             ));
 
             Debug($"Loading {_programPath}");
