@@ -3,8 +3,7 @@ using MHLab.Patch.Core.Client.Localization;
 namespace MHLab.Patch.Launcher.Scripts.Localization
 {
     /// <summary>
-    /// Each message is a constant string that is rebuilt on every read, so this class holds no
-    /// state.
+    /// Each message is a constant string, so this class holds no state.
     /// </summary>
     public sealed class FrenchUpdaterLocalizedMessages : IUpdaterLocalizedMessages
     {
